@@ -1,0 +1,21 @@
+using Brarevel.Entities;
+using System.Collections.Generic;
+
+namespace Brarevel.BL
+{
+    /// <summary>
+    /// Supplier contract. Add and Update throw Exception on a duplicate RUC or business name, or on
+    /// failed validation.
+    /// </summary>
+    public interface IProveedorBL
+    {
+        List<Proveedor> GetAllFromProveedores();
+
+        List<Proveedor> GEtFromProveedorByCriterio(string criterio);
+
+        Proveedor GetFromProveedorById(int id);
+        void AddProveedor(Proveedor proveedor);
+        void UpdateProveedor(Proveedor proveedor);
+        void RemoveProveedor(int id);
+    }
+}

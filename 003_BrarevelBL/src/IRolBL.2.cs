@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using Brarevel.Entities;
+
+namespace Brarevel.BL
+{
+    /// <summary>
+    /// Role operations. The criterio search returns a list, not a single role.
+    /// </summary>
+    public interface IRolBL
+    {
+        List<Rol> GetAllFromRoles();
+        List<Rol> GetAllFromRolesByCriterio(string criterio);
+        Rol GetFromRolesByID(int id);
+        void AddRol(Rol rol);
+        void UpdateRol(Rol rol);
+        void RemoveRol(int id);
+    }
+}

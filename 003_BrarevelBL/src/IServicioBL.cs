@@ -1,0 +1,19 @@
+using Brarevel.Entities;
+using System.Collections.Generic;
+
+namespace Brarevel.BL
+{
+    /// <summary>
+    /// Service contract. Add and Update throw Exception on a duplicate description or on failed
+    /// validation.
+    /// </summary>
+    public interface IServicioBL
+    {
+        List<Servicio> GetAllFromServicio();
+        List<Servicio> GetFromServicioByCriterio(string criterio);
+        Servicio GetFromServicioById(int id_servicio);
+        void AddServicio(Servicio servicio);
+        void UpdateServicio(Servicio servicio);
+        void RemoveServicio(int id_servicio);
+    }
+}
