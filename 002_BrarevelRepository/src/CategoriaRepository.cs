@@ -66,7 +66,7 @@ namespace Brarevel.Repository
         public void UpdateCategoria(Categoria categoria)
         {
             // modificacion del estado de la categoria
-            context.Entry(categoria).State = System.Data.EntityState.Modified;
+            context.Entry(categoria).State = System.Data.Entity.EntityState.Modified;
             // registrar los cambios
             context.SaveChanges();
         }

@@ -66,7 +66,7 @@ namespace Brarevel.Repository
         public void UpdateCliente(Cliente cliente)
         {
             // modificacion del estado
-            context.Entry(cliente).State = System.Data.EntityState.Modified;
+            context.Entry(cliente).State = System.Data.Entity.EntityState.Modified;
             // registrar los cambios
             context.SaveChanges();
 

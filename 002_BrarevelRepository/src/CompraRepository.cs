@@ -32,7 +32,7 @@ namespace Brarevel.Repository
 
         public void UpdateCompra(Compra compra)
         {
-            context.Entry(compra).State = System.Data.EntityState.Modified;
+            context.Entry(compra).State = System.Data.Entity.EntityState.Modified;
             context.SaveChanges();
         }
 

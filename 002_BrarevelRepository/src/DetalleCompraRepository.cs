@@ -45,7 +45,7 @@ namespace Brarevel.Repository
         {
             // Marking the whole entity Modified writes every mapped column, so properties left
             // unset on the passed object overwrite the stored values.
-            context.Entry(detalleCompra).State = System.Data.EntityState.Modified;
+            context.Entry(detalleCompra).State = System.Data.Entity.EntityState.Modified;
             context.SaveChanges();
         }
 

@@ -47,7 +47,7 @@ namespace Brarevel.Repository
         public void UpdateDetVenta(DetalleVenta Detalleventa)
         {
             // modificacion del estado
-            context.Entry(Detalleventa).State = System.Data.EntityState.Modified;
+            context.Entry(Detalleventa).State = System.Data.Entity.EntityState.Modified;
             // registrar los cambios
             context.SaveChanges();
         }

@@ -55,7 +55,7 @@ namespace Brarevel.Repository
 
         public void UpdateEmpelado(Empleado empleado)
         {
-            context.Entry(empleado).State = System.Data.EntityState.Modified;
+            context.Entry(empleado).State = System.Data.Entity.EntityState.Modified;
             context.SaveChanges();
         }
 

@@ -41,7 +41,7 @@ namespace Brarevel.Repository
         public void UpdateLote(Lote lote)
         {
             // modificacion del estado
-            context.Entry(lote).State = System.Data.EntityState.Modified;
+            context.Entry(lote).State = System.Data.Entity.EntityState.Modified;
             // registrar los cambios
             context.SaveChanges();
         }

@@ -51,7 +51,7 @@ namespace Brarevel.Repository
         {
             // Marking the entity Modified makes every mapped column be written, so any property
             // left unset on the passed object overwrites the stored value.
-            context.Entry(paciente).State = System.Data.EntityState.Modified;
+            context.Entry(paciente).State = System.Data.Entity.EntityState.Modified;
             context.SaveChanges();
         }
 

@@ -49,7 +49,7 @@ namespace Brarevel.Repository
         {
             // Modified state rewrites all columns from the given object, so the caller must pass a
             // fully filled entity.
-            context.Entry(productoProvee).State = System.Data.EntityState.Modified;
+            context.Entry(productoProvee).State = System.Data.Entity.EntityState.Modified;
             context.SaveChanges();
         }
 

@@ -39,7 +39,7 @@ namespace Brarevel.Repository
         public void UpdateProducto(Producto producto)
         {
             // Every column is rewritten from the given object.
-            context.Entry(producto).State = System.Data.EntityState.Modified;
+            context.Entry(producto).State = System.Data.Entity.EntityState.Modified;
             context.SaveChanges();
         }
         public void RemoveProducto(int id_producto)

@@ -59,7 +59,7 @@ namespace Brarevel.Repository
         public void UpdateProveedor(Proveedor proveedor)
         {
             // All columns are overwritten from the passed object.
-            context.Entry(proveedor).State = System.Data.EntityState.Modified;
+            context.Entry(proveedor).State = System.Data.Entity.EntityState.Modified;
             context.SaveChanges();
         }
         public void RemoveProveedor(int id)

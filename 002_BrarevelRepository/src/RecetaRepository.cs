@@ -45,7 +45,7 @@ namespace Brarevel.Repository
         public void UpdateReceta(Receta receta)
         {
             // Modified state writes every column from the given object.
-            context.Entry(receta).State = System.Data.EntityState.Modified;
+            context.Entry(receta).State = System.Data.Entity.EntityState.Modified;
             context.SaveChanges();
         }
         public void RemoveReceta(int id)

@@ -45,7 +45,7 @@ namespace Brarevel.Repository
        public void UpdateRol(Rol rol)
        {
        // All columns are overwritten from the passed object.
-       context.Entry(rol).State = System.Data.EntityState.Modified;
+       context.Entry(rol).State = System.Data.Entity.EntityState.Modified;
        		context.SaveChanges();
        }
        public void RemoveRol(int id)

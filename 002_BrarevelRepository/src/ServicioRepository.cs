@@ -39,7 +39,7 @@ namespace Brarevel.Repository
         public void UpdateServicio(Servicio servicio)
         {
             // Modified state writes every column from the passed object.
-            context.Entry(servicio).State = System.Data.EntityState.Modified;
+            context.Entry(servicio).State = System.Data.Entity.EntityState.Modified;
             context.SaveChanges();
         }
         public void RemoveServicio(int id_servicio)

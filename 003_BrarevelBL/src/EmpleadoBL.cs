@@ -1,6 +1,6 @@
 using Brarevel.Entities;
 using Brarevel.Repository;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Collections.Generic;
 

@@ -5,6 +5,7 @@ namespace Brarevel.BL
 {
     /// <summary>
     /// Role contract. The implementation forwards every call with no checks.
+    /// Role operations. The criterio search returns a list, not a single role.
     /// </summary>
     public interface IRolBL
     {

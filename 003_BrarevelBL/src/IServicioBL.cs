@@ -6,6 +6,7 @@ namespace Brarevel.BL
     /// <summary>
     /// Service contract. Add and Update throw Exception on a duplicate description or on failed
     /// validation.
+    /// Service operations. Here the key is named id_servicio; elsewhere it is id.
     /// </summary>
     public interface IServicioBL
     {

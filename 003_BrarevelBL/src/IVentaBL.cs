@@ -5,6 +5,7 @@ namespace Brarevel.BL
 {
     /// <summary>
     /// Sale contract. The implementation forwards every call with no checks.
+    /// Sale operations. Update takes the whole Venta; removal needs only its id.
     /// </summary>
     public interface IVentaBL
     {

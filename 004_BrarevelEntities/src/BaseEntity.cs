@@ -8,10 +8,10 @@ namespace Brarevel.Entities
     public abstract class BaseEntity
     {
         /// <summary>
-        /// Returns true with mErrors set to an empty string when no annotation fails; otherwise
-        /// returns false and mErrors holds one failure message per line.
+        /// Returns false with mErrors set to an empty string when no annotation fails; otherwise
+        /// returns true and mErrors holds one failure message per line.
         /// </summary>
-        public bool Validate(out string mErrors)
+        public bool Validate(ref string mErrors)
         {
             // Validates the runtime type, so annotations declared on the derived entity are
             // checked, not just those on this class.
@@ -30,7 +30,7 @@ namespace Brarevel.Entities
                 mErrors = sBuilder.ToString();
             }
 
-            return isValid;
+            return !isValid;
         }
     }
 }

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 namespace Brarevel.Entities
 {
    /// <summary>
-   /// Inherits Validate, but with no annotations shown here it always returns true and an empty
+   /// Inherits Validate, but with no annotations shown here it always returns false and an empty
    /// message.
    /// </summary>
    public class Empleado : BaseEntity

@@ -1,6 +1,6 @@
 using Brarevel.BL;
 using Brarevel.Entities;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;

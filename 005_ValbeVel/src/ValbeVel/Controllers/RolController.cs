@@ -4,7 +4,7 @@ using System.Web;
 using System.Web.Mvc;
 using Brarevel.Entities;
 using Brarevel.BL;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace ValbeVel.Controllers
 {
