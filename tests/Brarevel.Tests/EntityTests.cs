@@ -2,7 +2,7 @@ using Brarevel.Entities;
 using ClassLibrary;
 using Xunit;
 
-namespace Brarevel.Tests
+namespace Tests
 {
     public class EntityTests
     {

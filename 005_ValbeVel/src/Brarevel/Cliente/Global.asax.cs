@@ -22,6 +22,8 @@ namespace Brarevel.Cliente
             BundleConfig.RegisterBundles(System.Web.Optimization.BundleTable.Bundles);
             AuthConfig.RegisterAuth();
             Bootstrapper.Initialise();
+            ViewEngines.Engines.Clear();
+            ViewEngines.Engines.Add(new CaseInsensitiveViewEngine());
             
 
         }

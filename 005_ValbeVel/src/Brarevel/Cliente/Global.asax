@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="Brarevel.Cliente.MvcApplication" Language="C#" %>
