@@ -21,7 +21,8 @@ namespace Brarevel.Repository
             var list = context.Ventas.Select(v => v);
             if (criteriio != null&&criteriio!=string.Empty) 
             {
-
+                // Matches the sale's client name, ignoring case.
+                list = list.Where(v => v.Cliente.NomRazonSocial.ToUpper().Contains(criteriio.ToUpper()));
             }
 
             return list.ToList();

@@ -43,7 +43,7 @@ namespace Brarevel.BL
         {
             // The duplicate check uses the name, the DNI/RUC and the Id. Passing the Id lets the
             // repository ignore the record itself when it is updated.
-            var ds = Clienterepository.Existeduplicidad(cliente.NomRazonSocial, cliente.RucDni,cliente.Id);
+            var ds = Clienterepository.Existeduplicidad(cliente.RucDni, cliente.NomRazonSocial, cliente.Id);
             // se debe validar que el codigo no se repita
             if (ds == false)
             {
@@ -70,7 +70,7 @@ namespace Brarevel.BL
         public void UpdateCliente(Cliente cliente)
         {
             // Update repeats the Add duplicate check with the current Id.
-            var ds = Clienterepository.Existeduplicidad(cliente.NomRazonSocial, cliente.RucDni, cliente.Id);
+            var ds = Clienterepository.Existeduplicidad(cliente.RucDni, cliente.NomRazonSocial, cliente.Id);
             // se debe validar que el codigo no se repita
             if (ds == false)
             {

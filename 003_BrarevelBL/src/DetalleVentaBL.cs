@@ -11,11 +11,11 @@ namespace Brarevel.BL
     public class DetalleVentaBL : IDetalleVentaBL
     {
         /// <summary>
-        /// Unity injects this member. Its type is IDetalleVentaBL, and every method here forwards
+        /// Unity injects this member, the sale-detail repository, and every method here forwards
         /// to it.
         /// </summary>
         [Dependency]
-        public IDetalleVentaBL detalleVenta { get; set; }
+        public IDetalleVentaRepository detalleVenta { get; set; }
 
         public List<DetalleVenta> GetAllFromDetVenta()
         {
