@@ -21,7 +21,8 @@ namespace Brarevel.Repository
 
         public Compra GetAllFromCamprasById(int id)
         {
-            return context.Compras.Find(id);
+            // The employee and the detail lines are loaded with the purchase.
+            return context.Compras.Include("Empleado").Include("DetalleCompras").SingleOrDefault(c => c.Id == id);
         }
 
         public void AddCompra(Compra compra)

@@ -46,7 +46,7 @@ namespace ValbeVel.Controllers
 
         public ActionResult Details(int id)
         {
-            return View();
+            return View(CompraBL.GetAllFromCamprasById(id));
         }
 
         //
@@ -66,7 +66,7 @@ namespace ValbeVel.Controllers
             try
             {
                 CompraBL.AddCompra(compra);
-                return View("index");
+                return RedirectToAction("index");
             }
             catch (Exception)
             {
@@ -136,7 +136,7 @@ namespace ValbeVel.Controllers
             CompraEmpleadoRep compraEmpleadoRep = new CompraEmpleadoRep();
             compraEmpleadoRep.FechaEntrega = date;
             compraEmpleadoRep.Cantidad = 1;
-            return View();
+            return View(compraEmpleadoRep);
         }
         [HttpPost]
         public ActionResult CompraProdEmpleado(CompraEmpleadoRep CompraEmpeladoRep)

@@ -73,7 +73,7 @@ namespace ValbeVel.Controllers
         public ActionResult Delete(int id)
         {
             loteBl.RemoveLote(id);
-            return View("index");
+            return RedirectToAction("index");
         }
 
     }
