@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace Brarevel.BL
 {
     /// <summary>
-    /// Sale-detail contract. Its implementation both implements this interface and forwards to an
-    /// injected instance of it.
+    /// Sale-detail contract. Its implementation forwards every call to the injected sale-detail
+    /// repository.
     /// </summary>
     public interface IDetalleVentaBL
     {
