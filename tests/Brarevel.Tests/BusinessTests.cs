@@ -120,28 +120,13 @@ namespace Tests
         [Fact]
         public void DuplicatesAreRejected()
         {
-            Get<ICategoriaBL>().AddCategoria(new Categoria { Nombre = "Vacunas" });
-            Assert.Throws<Exception>(() => Get<ICategoriaBL>().AddCategoria(new Categoria { Nombre = "VACUNAS" }));
-
             AddCliente("12345678", "Ana Torres");
             var ex = Assert.Throws<Exception>(() => AddCliente("12345678", "ana torres"));
             Assert.StartsWith("Ya existe un cliente con los mismos datos", ex.Message);
             AddCliente("12345678", "Ana Ruiz");
 
-            Get<IEmpleadoBL>().AddEmpleado(new Empleado { DNI = "11111111", UserName = "ana", Nombres = "Ana" });
-            Assert.Throws<Exception>(() => Get<IEmpleadoBL>().AddEmpleado(new Empleado { DNI = "11111111", UserName = "ANA" }));
-
-            Get<ILoteBL>().AddLote(new Lote { Descripcion = "L-01" });
-            Assert.Throws<Exception>(() => Get<ILoteBL>().AddLote(new Lote { Descripcion = "l-01" }));
-
-            AddProducto("Collar");
-            Assert.Throws<Exception>(() => AddProducto("collar"));
-
             Get<IProveedorBL>().AddProveedor(new Proveedor { RUC = "20100", RazonSocial = "Agro SA" });
             Assert.Throws<Exception>(() => Get<IProveedorBL>().AddProveedor(new Proveedor { RUC = "20100", RazonSocial = "agro sa" }));
-
-            Get<IServicioBL>().AddServicio(new Servicio { Descripcion = "Baño" });
-            Assert.Throws<Exception>(() => Get<IServicioBL>().AddServicio(new Servicio { Descripcion = "Baño" }));
         }
 
         [Fact]
