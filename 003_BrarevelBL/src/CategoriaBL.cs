@@ -59,10 +59,7 @@ namespace Brarevel.BL
             }
             else
             {
-                // The name is joined onto the message before string.Format runs. A brace in the
-                // name can therefore make Format throw FormatException instead of producing this
-                // message.
-                var mensaje = string.Format("Ya existe una categoria con la misma descripcion \n" + categoria.Nombre);
+                var mensaje = string.Format("Ya existe una categoria con la misma descripcion \n{0}", categoria.Nombre);
                 throw new Exception(mensaje);
             }
 
@@ -89,7 +86,7 @@ namespace Brarevel.BL
             }
             else
             {
-                var mensaje = string.Format("Ya existe una categoria con la misma descripcion \n" + categoria.Nombre);
+                var mensaje = string.Format("Ya existe una categoria con la misma descripcion \n{0}", categoria.Nombre);
                 throw new Exception(mensaje);
             }
 

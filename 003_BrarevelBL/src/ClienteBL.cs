@@ -61,8 +61,7 @@ namespace Brarevel.BL
             }
             else
             {
-                // The name is concatenated before Format, so a brace in it can make Format throw.
-                var mensaje = string.Format("Ya existe un cliente con los mismos datos \n" + cliente.NomRazonSocial);
+                var mensaje = string.Format("Ya existe un cliente con los mismos datos \n{0}", cliente.NomRazonSocial);
                 throw new Exception(mensaje);
             }
         }
@@ -86,7 +85,7 @@ namespace Brarevel.BL
             }
             else
             {
-                var mensaje = string.Format("Ya existe una cliente con los mismos datos \n" + cliente.NomRazonSocial);
+                var mensaje = string.Format("Ya existe una cliente con los mismos datos \n{0}", cliente.NomRazonSocial);
                 throw new Exception(mensaje);
             }
         }

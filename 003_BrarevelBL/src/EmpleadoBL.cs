@@ -53,9 +53,7 @@ namespace Brarevel.BL
             }
             else
             {
-                // DNI and name are concatenated before string.Format, so a brace in either one can
-                // make Format throw.
-                var mensaje = string.Format("Ya existe un empleado con los mismo datos \n" + empleado.DNI + "\n" + empleado.Nombres);
+                var mensaje = string.Format("Ya existe un empleado con los mismo datos \n{0}\n{1}", empleado.DNI, empleado.Nombres);
                 throw new Exception(mensaje);
             }
 
@@ -79,7 +77,7 @@ namespace Brarevel.BL
             }
             else
             {
-                var mensaje = string.Format("Ya existe un Empleado con los mismos datos \n" + empleado.DNI + "\n" + empleado.Nombres);
+                var mensaje = string.Format("Ya existe un Empleado con los mismos datos \n{0}\n{1}", empleado.DNI, empleado.Nombres);
                 throw new Exception(mensaje);
             }
 

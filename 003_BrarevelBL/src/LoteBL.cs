@@ -55,7 +55,7 @@ namespace Brarevel.BL
             }
             else
             {
-                var mensaje = string.Format("Ya existe un lote con la misma descripcion \n" + lote.Descripcion);
+                var mensaje = string.Format("Ya existe un lote con la misma descripcion \n{0}", lote.Descripcion);
                 throw new Exception(mensaje);
             }
 
@@ -80,9 +80,7 @@ namespace Brarevel.BL
             }
             else
             {
-                // The description is concatenated before Format, so a brace in it can make Format
-                // throw.
-                var mensaje = string.Format("Ya existe una cliente con los mismos datos \n" + lote.Descripcion);
+                var mensaje = string.Format("Ya existe una cliente con los mismos datos \n{0}", lote.Descripcion);
                 throw new Exception(mensaje);
             }
         }

@@ -56,8 +56,7 @@ namespace Brarevel.BL
             }
             else
             {
-                // The name is concatenated before Format, so a brace in it can make Format throw.
-                var mensaje = string.Format("Ya existe un producto con el mismo nombre \n" + producto.Nombre);
+                var mensaje = string.Format("Ya existe un producto con el mismo nombre \n{0}", producto.Nombre);
                 throw new Exception(mensaje);
             }
         } //Llamada a al metodo para agregar un producto y booleano en caso de existir un dato duplicado
@@ -81,7 +80,7 @@ namespace Brarevel.BL
             }
             else
             {
-                var mensaje = string.Format("Ya existe un producto con el mismo nombre  \n" + producto.Nombre);
+                var mensaje = string.Format("Ya existe un producto con el mismo nombre  \n{0}", producto.Nombre);
                 throw new Exception(mensaje);
             }
         }

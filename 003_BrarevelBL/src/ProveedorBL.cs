@@ -56,9 +56,8 @@ namespace Brarevel.BL
             }
             else
             {
-                // The business name appears twice in this message, and it is concatenated before
-                // Format, so a brace in it can make Format throw.
-                var mensaje = string.Format("Ya existe un Proveedor con los mismos datos \n" + proveedor.RazonSocial + proveedor.RazonSocial );
+                // The business name appears twice in this message.
+                var mensaje = string.Format("Ya existe un Proveedor con los mismos datos \n{0}{1}", proveedor.RazonSocial, proveedor.RazonSocial);
                 throw new Exception(mensaje);
             }
 
@@ -82,7 +81,7 @@ namespace Brarevel.BL
             }
             else
             {
-                var mensaje = string.Format("Ya existe un Proveedor con los mismos datos \n" + proveedor.RazonSocial + proveedor.RazonSocial);
+                var mensaje = string.Format("Ya existe un Proveedor con los mismos datos \n{0}{1}", proveedor.RazonSocial, proveedor.RazonSocial);
 
                 throw new Exception(mensaje);
             }

@@ -55,9 +55,7 @@ namespace Brarevel.BL
             }
             else
             {
-                // The description is concatenated before Format, so a brace in it can make Format
-                // throw.
-                var mensaje = string.Format("Ya existe un servicio con el mismo nombre \n" + servicio.Descripcion);
+                var mensaje = string.Format("Ya existe un servicio con el mismo nombre \n{0}", servicio.Descripcion);
                 throw new Exception(mensaje);
             }
 
@@ -82,7 +80,7 @@ namespace Brarevel.BL
             }
             else
             {
-                var mensaje = string.Format("Ya existe un servicio con el mismo nombre  \n" + servicio.Descripcion);
+                var mensaje = string.Format("Ya existe un servicio con el mismo nombre  \n{0}", servicio.Descripcion);
                 throw new Exception(mensaje);
             }
         }
