@@ -14,9 +14,8 @@ namespace Brarevel.Repository
 
         public List<Compra> GetAllomprasbyRangoFechas(DateTime fecha1, DateTime fecha2)
         {
-            // The range excludes fecha1 and includes fecha2, so a purchase exactly at fecha1 is
-            // left out.
-            return context.Compras.Where(c => c.FechaCompra > fecha1 && c.FechaCompra <= fecha2).ToList();
+            // The range includes both fecha1 and fecha2.
+            return context.Compras.Where(c => c.FechaCompra >= fecha1 && c.FechaCompra <= fecha2).ToList();
         }
 
         public Compra GetAllFromCamprasById(int id)

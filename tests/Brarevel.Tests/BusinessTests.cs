@@ -98,7 +98,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ComprasBetweenTwoDatesLeaveOutTheFirstDate()
+        public void ComprasBetweenTwoDatesIncludeBothDates()
         {
             var bl = Get<ICompraBL>();
             foreach (var day in new[] { 1, 10, 20, 30 })
@@ -106,7 +106,7 @@ namespace Tests
                 bl.AddCompra(new Compra { FechaCompra = new DateTime(2026, 3, day), IdEmpleado = 1 });
             }
             var found = Get<ICompraBL>().GetAllomprasbyRangoFechas(new DateTime(2026, 3, 1), new DateTime(2026, 3, 20));
-            Assert.Equal(new[] { 10, 20 }, found.Select(c => c.FechaCompra.Day).OrderBy(d => d));
+            Assert.Equal(new[] { 1, 10, 20 }, found.Select(c => c.FechaCompra.Day).OrderBy(d => d));
         }
 
         [Fact]
