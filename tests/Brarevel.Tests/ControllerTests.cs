@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using Brarevel.BL;
@@ -31,13 +32,15 @@ namespace Tests
         {
             var vacunas = new Categoria { Nombre = "Vacunas", Descripcion = "Perros" };
             GoesTo("index", Get<CategoriaController>().Create(vacunas));
-            Assert.Null(ModelOf<Categoria>(Get<CategoriaController>().Create(new Categoria { Nombre = "VACUNAS" })));
+            Assert.Equal("VACUNAS", ModelOf<Categoria>(Get<CategoriaController>().Create(new Categoria { Nombre = "VACUNAS" })).Nombre);
             Assert.Single(ModelOf<List<Categoria>>(Get<CategoriaController>().Index()));
             Assert.Single(ModelOf<List<Categoria>>(Get<CategoriaController>().Index("perr")));
             Assert.Empty(ModelOf<List<Categoria>>(Get<CategoriaController>().Index("gatos")));
             GoesTo("index", Get<CategoriaController>().Edit(vacunas.Id, new Categoria { Id = vacunas.Id, Nombre = "Sueros" }));
             Assert.Equal("Sueros", ModelOf<Categoria>(Get<CategoriaController>().Edit(vacunas.Id)).Nombre);
             GoesTo("index", Get<CategoriaController>().Delete(vacunas.Id));
+            Assert.Single(ModelOf<List<Categoria>>(Get<CategoriaController>().Index()));
+            GoesTo("index", Get<CategoriaController>().Delete(vacunas.Id, null));
             Assert.Empty(ModelOf<List<Categoria>>(Get<CategoriaController>().Index()));
         }
 
@@ -135,7 +138,7 @@ namespace Tests
             Assert.Empty(ModelOf<List<Rol>>(Get<RolController>().Index("admin")));
             GoesTo("index", Get<RolController>().Edit(rol.Id, new Rol { Id = rol.Id, Nombre = "Cajero", Descripcion = "Ventas" }));
             Assert.Equal("Cajero", ModelOf<Rol>(Get<RolController>().Edit(rol.Id)).Nombre);
-            GoesTo("index", Get<RolController>().Delete(rol.Id));
+            GoesTo("index", Get<RolController>().Delete(rol.Id, null));
             Assert.Empty(ModelOf<List<Rol>>(Get<RolController>().Index()));
         }
 
@@ -144,12 +147,12 @@ namespace Tests
         {
             var bano = new Servicio { Descripcion = "Baño" };
             GoesTo("index", Get<ServicioController>().Create(bano));
-            Assert.Null(ModelOf<Servicio>(Get<ServicioController>().Create(new Servicio { Descripcion = "Baño" })));
+            Assert.Equal("Baño", ModelOf<Servicio>(Get<ServicioController>().Create(new Servicio { Descripcion = "Baño" })).Descripcion);
             Assert.Single(ModelOf<List<Servicio>>(Get<ServicioController>().Index("ba")));
             Assert.Empty(ModelOf<List<Servicio>>(Get<ServicioController>().Index("corte")));
             GoesTo("index", Get<ServicioController>().Edit(bano.Id, new Servicio { Id = bano.Id, Descripcion = "Corte" }));
             Assert.Equal("Corte", ModelOf<Servicio>(Get<ServicioController>().Edit(bano.Id)).Descripcion);
-            GoesTo("index", Get<ServicioController>().Delete(bano.Id));
+            GoesTo("index", Get<ServicioController>().Delete(bano.Id, null));
             Assert.Empty(ModelOf<List<Servicio>>(Get<ServicioController>().Index()));
         }
 
@@ -158,12 +161,21 @@ namespace Tests
         {
             var detalle = new DetalleCompra { IdCompra = 1, IdProducto = 1 };
             GoesTo("index", Get<DetalleCompraController>().Create(detalle));
-            Assert.Null(ModelOf<DetalleCompra>(Get<DetalleCompraController>().Create(new DetalleCompra { Id = detalle.Id })));
+            Assert.Equal(detalle.Id, ModelOf<DetalleCompra>(Get<DetalleCompraController>().Create(new DetalleCompra { Id = detalle.Id })).Id);
             Assert.Single(ModelOf<List<DetalleCompra>>(Get<DetalleCompraController>().Index("anything")));
             GoesTo("index", Get<DetalleCompraController>().Edit(detalle.Id, new DetalleCompra { Id = detalle.Id, IdCompra = 1, IdProducto = 2 }));
             Assert.Equal(2, ModelOf<DetalleCompra>(Get<DetalleCompraController>().Edit(detalle.Id)).IdProducto);
-            GoesTo("index", Get<DetalleCompraController>().Delete(detalle.Id));
+            GoesTo("index", Get<DetalleCompraController>().Delete(detalle.Id, null));
             Assert.Empty(ModelOf<List<DetalleCompra>>(Get<DetalleCompraController>().Index()));
+        }
+
+        [Fact]
+        public void DeletesArePostsWithTheAntiForgeryToken()
+        {
+            var deletes = typeof(CompraController).Assembly.GetTypes().SelectMany(t => t.GetMethods())
+                .Where(m => m.Name.StartsWith("Delete") && m.IsDefined(typeof(HttpPostAttribute), false)).ToList();
+            Assert.Equal(12, deletes.Count);
+            Assert.All(deletes, m => Assert.True(m.IsDefined(typeof(ValidateAntiForgeryTokenAttribute), false), m.DeclaringType.Name));
         }
 
         [Fact]
@@ -201,7 +213,7 @@ namespace Tests
             Assert.Equal(4, stored.Cantidad);
             Assert.Equal(2, Assert.Single(stored.DetalleCompras).IdProducto);
 
-            GoesTo("index", Get<CompraController>().Delete(1));
+            GoesTo("index", Get<CompraController>().Delete(1, null));
             Assert.Empty(ModelOf<List<Compra>>(Get<CompraController>().Index()));
         }
 

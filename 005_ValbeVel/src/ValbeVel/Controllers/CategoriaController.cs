@@ -1,6 +1,7 @@
 using Brarevel.BL;
 using Brarevel.Entities;
 using Unity;
+using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
@@ -49,9 +50,10 @@ namespace ValbeVel.Controllers
             
                 return RedirectToAction("index");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ViewData["message"] = ex.Message;
+                return View(categoria);
             }
         }
         
@@ -75,9 +77,10 @@ namespace ValbeVel.Controllers
                 categoriaBL.UpdateCategoria(categoria);
                 return RedirectToAction("index");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ViewData["message"] = ex.Message;
+                return View(categoria);
             }
         }
 
@@ -86,18 +89,18 @@ namespace ValbeVel.Controllers
  
         public ActionResult Delete(int id)
         {
-            categoriaBL.RemoveCategoria(id);
             return RedirectToAction("index");
         }
 
         //
         // POST: /Categoria/Delete/5
 
-        [HttpPost]
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult Delete(int id, FormCollection collection)
         {
             try
             {
+                categoriaBL.RemoveCategoria(id);
                 return RedirectToAction("index");
             }
             catch

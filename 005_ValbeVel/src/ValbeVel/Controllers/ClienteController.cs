@@ -68,8 +68,9 @@ namespace ValbeVel.Controllers
         }
 
         //
-        // GET: /Cliente/Delete/5
+        // POST: /Cliente/Delete/5
  
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult Delete(int id)
         {
             ClienteBL.RemoveCliente(id);

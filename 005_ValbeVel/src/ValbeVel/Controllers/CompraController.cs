@@ -68,9 +68,10 @@ namespace ValbeVel.Controllers
                 CompraBL.AddCompra(compra);
                 return RedirectToAction("index");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return View();
+                ViewData["message"] = ex.Message;
+                return View(compra);
             }
 
         }
@@ -83,7 +84,7 @@ namespace ValbeVel.Controllers
             Compra compra = CompraBL.GetAllFromCamprasById(id);
             ViewBag.Nombre = compra.Empleado.Nombres;
             ViewBag.Apellifos = compra.Empleado.Apellidos;
-            compra.Empleado.Nombres = compra.Empleado.Nombres + compra.Empleado.Apellidos;
+            compra.Empleado.Nombres = compra.Empleado.Nombres + " " + compra.Empleado.Apellidos;
             return View(compra);
         }
 
@@ -110,18 +111,18 @@ namespace ValbeVel.Controllers
 
         public ActionResult Delete(int id)
         {
-            CompraBL.RemoveCompra(id);
             return RedirectToAction("index");
         }
 
         //
         // POST: /Compra/Delete/5
 
-        [HttpPost]
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult Delete(int id, FormCollection collection)
         {
             try
             {
+                CompraBL.RemoveCompra(id);
                 return RedirectToAction("index");
             }
             catch
@@ -196,6 +197,7 @@ namespace ValbeVel.Controllers
             return Json(obj, JsonRequestBehavior.AllowGet);
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult DeleteDetalle(int id, int idEntrega)
         {
             DetalleCompraBL.RemoveDetalleCompra(id);

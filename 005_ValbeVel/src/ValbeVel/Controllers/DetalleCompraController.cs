@@ -1,6 +1,7 @@
 using Brarevel.BL;
 using Brarevel.Entities;
 using Unity;
+using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
@@ -47,9 +48,10 @@ namespace ValbeVel.Controllers
                 DetalleCompraBL.AddDetalleCompra(detalleCompra);
                 return RedirectToAction("index");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ViewData["message"] = ex.Message;
+                return View(detalleCompra);
             }
         }
 
@@ -73,9 +75,10 @@ namespace ValbeVel.Controllers
                 DetalleCompraBL.UpdateDetalleCompra(detalleCompra);
                 return RedirectToAction("index");
             }
-            catch
+            catch (Exception ex)
             {
-                return View();
+                ViewData["message"] = ex.Message;
+                return View(detalleCompra);
             }
         }
 
@@ -84,18 +87,18 @@ namespace ValbeVel.Controllers
 
         public ActionResult Delete(int id)
         {
-            DetalleCompraBL.RemoveDetalleCompra(id);
             return RedirectToAction("index");
         }
 
         //
         // POST: /DetalleCompra/Delete/5
 
-        [HttpPost]
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult Delete(int id, FormCollection collection)
         {
             try
             {
+                DetalleCompraBL.RemoveDetalleCompra(id);
                 return RedirectToAction("index");
             }
             catch

@@ -67,8 +67,9 @@ namespace ValbeVel.Controllers
         }
 
         //
-        // GET: /Empleado/Delete/5
+        // POST: /Empleado/Delete/5
  
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult Delete(int id)
         {
             EmpleBL.RemoveEmpelado(id);

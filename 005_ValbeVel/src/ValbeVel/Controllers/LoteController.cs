@@ -68,8 +68,9 @@ namespace ValbeVel.Controllers
         }
 
         //
-        // GET: /Lote/Delete/5
+        // POST: /Lote/Delete/5
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult Delete(int id)
         {
             loteBl.RemoveLote(id);

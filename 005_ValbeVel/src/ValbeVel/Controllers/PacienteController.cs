@@ -69,8 +69,9 @@ namespace ValbeVel.Controllers
         }
 
         //
-        // GET: /Paciente/Delete/5
+        // POST: /Paciente/Delete/5
  
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult Delete(int id)
         {
             pacienteBL.RemovePaciente(id);

@@ -65,7 +65,8 @@ namespace ValbeVel.Controllers
             
            }
 
-            // GET: Producto/Delete/5
+            // POST: Producto/Delete/5
+            [HttpPost, ValidateAntiForgeryToken]
             public ActionResult Delete(int id)
             {
                  ProductoBL.RemoveProducto(id);

@@ -67,7 +67,8 @@ namespace ValbeVel.Controllers
                
             }
 
-            // GET: Proveedor/Delete/5
+            // POST: Proveedor/Delete/5
+            [HttpPost, ValidateAntiForgeryToken]
             public ActionResult Delete(int id)
             {
                     ProveedorBl.RemoveProveedor(id);

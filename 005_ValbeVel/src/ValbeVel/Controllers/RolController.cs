@@ -47,9 +47,10 @@ namespace ValbeVel.Controllers
                     rolBl.AddRol(rol);
                     return RedirectToAction("index");
                 }
-                catch
+                catch (Exception ex)
                 {
-                    return View();
+                    ViewData["message"] = ex.Message;
+                    return View(rol);
                 }
             }
 
@@ -69,25 +70,26 @@ namespace ValbeVel.Controllers
                     rolBl.UpdateRol(rol);
                     return RedirectToAction("index");
                 }
-                catch
+                catch (Exception ex)
                 {
-                    return View();
+                    ViewData["message"] = ex.Message;
+                    return View(rol);
                 }
             }
 
             // GET: Rol/Delete/5
             public ActionResult Delete(int id)
             {
-                rolBl.RemoveRol(id);
                 return RedirectToAction("index");
             }
 
             // POST: Rol/Delete/5
-            [HttpPost]
+            [HttpPost, ValidateAntiForgeryToken]
             public ActionResult Delete(int id, FormCollection collection)
             {
                 try
                 {
+                    rolBl.RemoveRol(id);
                     return RedirectToAction("index");
                 }
                 catch

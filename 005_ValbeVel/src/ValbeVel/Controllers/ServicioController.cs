@@ -47,9 +47,10 @@ namespace ValbeVel.Controllers
                     ServicioBl.AddServicio(servicio);
                     return RedirectToAction("index");
                 }
-                catch
+                catch (Exception ex)
                 {
-                    return View();
+                    ViewData["message"] = ex.Message;
+                    return View(servicio);
                 }
             }
 
@@ -69,25 +70,26 @@ namespace ValbeVel.Controllers
                     ServicioBl.UpdateServicio(servicio);
                     return RedirectToAction("index");
                 }
-                catch
+                catch (Exception ex)
                 {
-                    return View();
+                    ViewData["message"] = ex.Message;
+                    return View(servicio);
                 }
             }
 
             // GET: Servicio/Delete/5
             public ActionResult Delete(int id)
             {
-                ServicioBl.RemoveServicio(id);
                 return RedirectToAction("index");
             }
 
             // POST: Servicio/Delete/5
-            [HttpPost]
+            [HttpPost, ValidateAntiForgeryToken]
             public ActionResult Delete(int id, FormCollection collection)
             {
                 try
                 {
+                    ServicioBl.RemoveServicio(id);
                     return RedirectToAction("index");
                 }
                 catch
