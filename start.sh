@@ -3,7 +3,7 @@
 # http://127.0.0.1:8080 (mono-fastcgi-server4 behind nginx). `./start.sh stop` stops it.
 set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
-web=$root/005_ValbeVel/src/Brarevel/Cliente
+web=$root/Brarevel.Cliente
 run=$root/.run
 
 stop() {
@@ -17,7 +17,7 @@ stop
 mkdir -p "$run/tmp" "$web/App_Data"
 dotnet build -v q -nologo "$web/Brarevel.Cliente.csproj"
 db=$web/App_Data/VETERINARIALEO.db
-[ -f "$db" ] || sqlite3 "$db" < "$root/002_BrarevelRepository/src/VETERINARIALEO.sql"
+[ -f "$db" ] || sqlite3 "$db" < "$root/Brarevel.Repository/VETERINARIALEO.sql"
 
 export TMPDIR=$run/tmp
 nohup fastcgi-mono-server4 /applications=/:"$web" /socket=tcp:127.0.0.1:9801 > "$run/fastcgi.log" 2>&1 &
