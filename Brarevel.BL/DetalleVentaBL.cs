@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace Brarevel.BL
 {
     /// <summary>
-    /// Sale-detail operations. Every call is handed to the injected detalleVenta member.
+    /// Sale-detail operations. Every call is handed to the injected sale-detail repository.
     /// </summary>
     public class DetalleVentaBL : IDetalleVentaBL
     {
@@ -15,22 +15,22 @@ namespace Brarevel.BL
         /// to it.
         /// </summary>
         [Dependency]
-        public IDetalleVentaRepository detalleVenta { get; set; }
+        public IDetalleVentaRepository DetalleVentaRepository { get; set; }
 
         public List<DetalleVenta> GetAllFromDetVenta()
         {
-            return detalleVenta.GetAllFromDetVenta();
+            return DetalleVentaRepository.GetAllFromDetVenta();
         }
 
         public List<DetalleVenta> GetFromDetVentaByCriterio(string criterio)
         {
-            return detalleVenta.GetFromDetVentaByCriterio(criterio);
+            return DetalleVentaRepository.GetFromDetVentaByCriterio(criterio);
 
         }
 
         public DetalleVenta GetFromDetVentaById(int id)
         {
-            return detalleVenta.GetFromDetVentaById(id);
+            return DetalleVentaRepository.GetFromDetVentaById(id);
         }
 
         /// <summary>
@@ -39,18 +39,18 @@ namespace Brarevel.BL
         /// </summary>
         public void AddLote(DetalleVenta Detalleventa)
         {
-            detalleVenta.AddLote(Detalleventa);
+            DetalleVentaRepository.AddLote(Detalleventa);
 
         }
         public void UpdateDetVenta(DetalleVenta Detalleventa)
         {
-            detalleVenta.UpdateDetVenta(Detalleventa);
+            DetalleVentaRepository.UpdateDetVenta(Detalleventa);
 
         }
 
         public void RemoveDetVenta(int id)
         {
-            detalleVenta.RemoveDetVenta(id);
+            DetalleVentaRepository.RemoveDetVenta(id);
         }
     }
 }

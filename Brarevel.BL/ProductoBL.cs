@@ -14,31 +14,31 @@ namespace Brarevel.BL
     public class ProductoBL : IProductoBL
     {
         /// <summary>
-        /// Despite its name, this property holds the injected product repository.
+        /// Unity injects this property, the product repository.
         /// </summary>
         [Dependency]
-        public IProductoRepository ProdBl { get; set; }//Llamada a las funciones del repositorio
+        public IProductoRepository ProductoRepository { get; set; }//Llamada a las funciones del repositorio
 
         public List<Producto> GetAllFromProducto()
         {
-           return ProdBl.GetAllFromProducto();
+           return ProductoRepository.GetAllFromProducto();
         }
 
         public List<Producto> GetFromProductoByCriterio(string criterio)
         {
-            return ProdBl.GetFromProductoByCriterio(criterio);
+            return ProductoRepository.GetFromProductoByCriterio(criterio);
         }
 
         public Producto GetFromProductoById(int id_producto)
         {
-            return ProdBl.GetFromProductoById(id_producto);
+            return ProductoRepository.GetFromProductoById(id_producto);
         }
 
         public void AddProducto(Producto producto)
         {
             // Uniqueness is checked by name. The Id is passed so an update does not collide with
             // its own row.
-            var ds = ProdBl.ExisteDuplicidad(producto.Nombre,producto.Id);
+            var ds = ProductoRepository.ExisteDuplicidad(producto.Nombre,producto.Id);
             // se debe validar que el codigo no se repita
             if (ds == false)
             {
@@ -47,7 +47,7 @@ namespace Brarevel.BL
                 // is thrown.
                 if (!producto.Validate(ref error))
                 {
-                    ProdBl.AddProducto(producto);
+                    ProductoRepository.AddProducto(producto);
                 }
                 else
                 {
@@ -64,14 +64,14 @@ namespace Brarevel.BL
         public void UpdateProducto(Producto producto)
         {
             // Update applies the same name check as Add.
-            var ds = ProdBl.ExisteDuplicidad(producto.Nombre,producto.Id);
+            var ds = ProductoRepository.ExisteDuplicidad(producto.Nombre,producto.Id);
             // se debe validar que el codigo no se repita
             if (ds == false)
             {
                 string error = "";
                 if (!producto.Validate(ref error))
                 {
-                     ProdBl.UpdateProducto(producto);
+                     ProductoRepository.UpdateProducto(producto);
                 }
                 else
                 {
@@ -91,7 +91,7 @@ namespace Brarevel.BL
         public void RemoveProducto(int id_producto)
         {
             
-            ProdBl.RemoveProducto(id_producto);
+            ProductoRepository.RemoveProducto(id_producto);
         }
     }
 }

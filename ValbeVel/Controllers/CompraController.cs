@@ -83,7 +83,7 @@ namespace ValbeVel.Controllers
         {
             Compra compra = CompraBL.GetAllFromCamprasById(id);
             ViewBag.Nombre = compra.Empleado.Nombres;
-            ViewBag.Apellifos = compra.Empleado.Apellidos;
+            ViewBag.Apellidos = compra.Empleado.Apellidos;
             compra.Empleado.Nombres = compra.Empleado.Nombres + " " + compra.Empleado.Apellidos;
             return View(compra);
         }

@@ -11,13 +11,13 @@ namespace ValbeVel.Controllers
     public class ProductoController : Controller
     {
        
-            private IProductoBL _pl;
+            private IProductoBL _productoBL;
             //aca nos dira si esta vacio el objeto, que me llames a resolver (inyectar codigo)
             [Dependency]
             public IProductoBL ProductoBL
             {
-                get { return _pl; }
-                set { _pl = value; }
+                get { return _productoBL; }
+                set { _productoBL = value; }
             }
             // GET: Producto
             public ActionResult Index()

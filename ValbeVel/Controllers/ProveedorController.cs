@@ -10,13 +10,13 @@ namespace ValbeVel.Controllers
 {
     public class ProveedorController : Controller
     {
-            private IProveedorBL _pl;
+            private IProveedorBL _proveedorBL;
 
             [Dependency]
             public IProveedorBL ProveedorBl
             {
-                get { return _pl; }
-                set { _pl = value; }
+                get { return _proveedorBL; }
+                set { _proveedorBL = value; }
             }
             
             // GET: Proveedor

@@ -10,13 +10,13 @@ namespace ValbeVel.Controllers
 {
     public class RolController : Controller
     {
-            private IRolBL _pl;
+            private IRolBL _rolBL;
            
             [Dependency]
             public IRolBL rolBl
             {
-                get { return _pl; }
-                set { _pl = value; }
+                get { return _rolBL; }
+                set { _rolBL = value; }
             }
 
             // GET: Rol

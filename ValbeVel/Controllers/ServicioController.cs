@@ -10,13 +10,13 @@ namespace ValbeVel.Controllers
 {
     public class ServicioController : Controller
     {
-            private IServicioBL _pl;
+            private IServicioBL _servicioBL;
            
             [Dependency]
             public IServicioBL ServicioBl
             {
-                get { return _pl; }
-                set { _pl = value; }
+                get { return _servicioBL; }
+                set { _servicioBL = value; }
             }
             
             // GET: Servicio
