@@ -9,15 +9,13 @@ namespace Brarevel.Repository
     {
         public List<DetalleCompra> GetAllFromDetCompras()
         {
-            var _qry = context.DetalleCompras.ToList();
-            return _qry;
+            return context.DetalleCompras.ToList();
         }
 
         public List<DetalleCompra> GetFromDetComprasByCriterio(string criterio)
         {
             // The criterion is ignored here; every line item is returned.
-            var _qry = context.DetalleCompras.ToList();
-            return _qry;
+            return context.DetalleCompras.ToList();
         }
 
         public DetalleCompra GetFromCompraByID(int id)

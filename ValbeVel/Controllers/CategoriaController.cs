@@ -34,7 +34,6 @@ namespace ValbeVel.Controllers
 
         public ActionResult Create()
         {
-            List<Categoria> _ListCategorias = categoriaBL.GetFromCategoriasByCriterio("");
             return View();
         }
 

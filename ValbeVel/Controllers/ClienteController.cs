@@ -34,7 +34,6 @@ namespace ValbeVel.Controllers
 
         public ActionResult Create()
         {
-            List<Cliente> _ListClientes = ClienteBL.GetAllFromCliente();
             return View();
         }
 

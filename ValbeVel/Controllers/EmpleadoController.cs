@@ -33,7 +33,6 @@ namespace ValbeVel.Controllers
 
         public ActionResult Create()
         {
-            List<Empleado> _empleadoLst = EmpleBL.GEtFromEmpleadoByCriterio("");
             return View();
         }
 

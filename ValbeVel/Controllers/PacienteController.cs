@@ -35,7 +35,6 @@ namespace ValbeVel.Controllers
 
         public ActionResult Create()
         {
-            List<Paciente> _ListPacientes = pacienteBL.GetAllFromPacientes();
             return View();
         }
 

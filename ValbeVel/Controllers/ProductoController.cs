@@ -35,7 +35,6 @@ namespace ValbeVel.Controllers
             // GET: Producto/Create
             public ActionResult Create()
             {
-                List<Producto> lstProductos = ProductoBL.GetAllFromProducto();
                 return View();
             }
 

@@ -34,7 +34,6 @@ namespace ValbeVel.Controllers
             // GET: Proveedor/Create
             public ActionResult Create()
             {
-                List<Proveedor> lstProveedores = ProveedorBl.GetAllFromProveedores();
                 return View();
                 
             }

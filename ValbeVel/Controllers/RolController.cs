@@ -34,7 +34,6 @@ namespace ValbeVel.Controllers
             // GET: Rol/Create
             public ActionResult Create()
             {
-                List<Rol> lstRoles = rolBl.GetAllFromRolesByCriterio("");
                 return View();
             }
 

@@ -34,7 +34,6 @@ namespace ValbeVel.Controllers
             // GET: Servicio/Create
             public ActionResult Create()
             {
-                List<Servicio> lstServicio = ServicioBl.GetFromServicioByCriterio("");
                 return View();
             }
 
